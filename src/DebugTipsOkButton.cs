@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class DebugTipsOkButton : GUIButton
+{
+	public override void Click(Vector3 position)
+	{
+		Debug.LogError("DebugTipsOkButton down!!");
+		Application.Quit();
+		SkiGameManager.Instance.DebugTips.gameObject.SetActive(false);
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Downfeixinbutton : GUIButton
+{
+	public override void Click(Vector3 position)
+	{
+		base.Click(position);
+		Debug.Log("-----Downfeixinbutton");
+		Application.OpenURL("http://downloadM.fetion-portal.com/Fetion_Android_V5.4.3_yxjnh01.apk");
+	}
+}

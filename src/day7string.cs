@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class day7string : GUILocalisedDropShadowText
+{
+	private void Start()
+	{
+	}
+}
