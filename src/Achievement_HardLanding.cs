@@ -4,11 +4,15 @@ public class Achievement_HardLanding : Achievement_Count {
 
 	public string requiredMountCategory;
 
+	private void Awake() {
+		Player.OnPlayerHardLanding += OnPlayerHardLanding;
+	}
+
 	private void OnPlayerHardLanding( Player player ) {
 		var mounted = player as PlayerSkierMounted;
 		// An empty category counts every hard landing; otherwise only mounted players whose
 		// mountCategory matches are counted.
-		if( string.IsNullOrEmpty( requiredMountCategory ) || requiredMountCategory == mounted.mountCategory ) {
+		if( string.IsNullOrEmpty( requiredMountCategory ) || ( mounted != null && requiredMountCategory == mounted.mountCategory ) ) {
 			IncrementCount( 1 );
 		}
 	}

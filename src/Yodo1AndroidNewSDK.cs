@@ -136,6 +136,7 @@ public class Yodo1AndroidNewSDK : MonoBehaviour {
 		isOpenCustomerService = false;
 		
 		payType = PayType.Message;
+		t_ChannelName = getChannelName();
 	}
 		
 	private void LossOrderIdPurchasesDelegate(bool success, List<Yodo1U3dProductData> products)

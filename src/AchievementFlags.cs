@@ -1,0 +1,7 @@
+using System;
+
+[Flags]
+public enum AchievementFlags
+{
+	None = 0
+}

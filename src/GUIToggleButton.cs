@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class GUIToggleButton : GUIButton
+{
+	public GameObject activeSprite;
+
+	public GameObject inactiveSprite;
+}

@@ -1,0 +1,6 @@
+public class Item_Product : Item
+{
+	public string productId;
+
+	public bool consumable;
+}

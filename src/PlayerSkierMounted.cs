@@ -1,0 +1,4 @@
+public class PlayerSkierMounted : Player
+{
+	public string mountCategory;
+}

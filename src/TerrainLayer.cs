@@ -1,0 +1,6 @@
+public enum TerrainLayer
+{
+	Game,
+	Background1,
+	Background2
+}

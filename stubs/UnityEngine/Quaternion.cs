@@ -1,0 +1,27 @@
+// Stand-in for Unity's UnityEngine.Quaternion (Unity does not run here).
+namespace UnityEngine
+{
+	public struct Quaternion
+	{
+		public float x;
+
+		public float y;
+
+		public float z;
+
+		public float w;
+
+		public Quaternion(float x, float y, float z, float w)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+			this.w = w;
+		}
+
+		public static Quaternion identity
+		{
+			get { return new Quaternion(0, 0, 0, 1); }
+		}
+	}
+}

@@ -1,0 +1,56 @@
+// Stand-in for Unity's UnityEngine.Vector3 (Unity does not run here).
+using System;
+
+namespace UnityEngine
+{
+	public struct Vector3
+	{
+		public float x;
+
+		public float y;
+
+		public float z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static Vector3 zero
+		{
+			get { return new Vector3(0, 0, 0); }
+		}
+
+		public static Vector3 one
+		{
+			get { return new Vector3(1, 1, 1); }
+		}
+
+		public float magnitude
+		{
+			get { return (float)Math.Sqrt(x * x + y * y + z * z); }
+		}
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator -(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		public static Vector3 operator *(Vector3 a, float d)
+		{
+			return new Vector3(a.x * d, a.y * d, a.z * d);
+		}
+
+		public override string ToString()
+		{
+			return "(" + x + ", " + y + ", " + z + ")";
+		}
+	}
+}

@@ -1,0 +1,33 @@
+// Stand-in for the Yodo1 SDK's constants (the SDK is not to be had here); the values are this stand-in's own.
+public class Yodo1U3dConstants
+{
+	public enum GameType
+	{
+		OFFLINE,
+		ONLINE
+	}
+
+	public enum AdEvent
+	{
+		AdEventClose,
+		AdEventFinish,
+		AdEventClick,
+		AdEventLoaded,
+		AdEventShowSuccess,
+		AdEventShowFail,
+		AdEventPurchase
+	}
+
+	public enum PayEvent
+	{
+		PaySuccess,
+		PayFail,
+		PayCancel
+	}
+
+	public enum PayType
+	{
+		PayTypeSMS,
+		PayTypeChannel
+	}
+}
