@@ -205,6 +205,7 @@ public static class Scenes
 		Add<TrajectorySpawner>("TrajectorySpawner", root).spawnParams = trees;
 		Renderer warmer = Add<Renderer>("iTweenWarmer", root);
 		warmer.material = new Material();
+		warmer.transform.localPosition = new Vector3(0, 1, 0);
 		warmer.gameObject.AddComponent<iTweenWarmer>();
 		root.SetActive(true);
 	}
