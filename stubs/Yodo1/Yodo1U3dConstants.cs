@@ -3,13 +3,11 @@ public class Yodo1U3dConstants
 {
 	public enum GameType
 	{
-		OFFLINE,
-		ONLINE
+		OFFLINE
 	}
 
 	public enum AdEvent
 	{
-		AdEventClose,
 		AdEventFinish,
 		AdEventClick,
 		AdEventLoaded,
@@ -21,8 +19,7 @@ public class Yodo1U3dConstants
 	public enum PayEvent
 	{
 		PaySuccess,
-		PayFail,
-		PayCancel
+		PayFail
 	}
 
 	public enum PayType
