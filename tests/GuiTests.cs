@@ -56,7 +56,8 @@ public class GuiTests
 		Play.Start();
 		Assert.Null(GameObject.Find("UCLauncher"));
 		Assert.NotNull(GameObject.Find("Level1"));
-		Assert.NotNull(GameObject.Find("Yodo1AndroidNewSDK") ?? GameObject.Find("AdWallManager"));
+		Assert.NotNull(GameObject.Find("Yodo1AndroidNewSDK"));
+		Assert.NotNull(GameObject.Find("AdWallManager"));
 	}
 
 	[Fact]
