@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public class MonoBehaviour : Behaviour
 	{
-		static Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
+		static Dictionary<(Type, string, int), MethodInfo> s_methods = new Dictionary<(Type, string, int), MethodInfo>();
 
 		internal static List<(MonoBehaviour owner, IEnumerator routine, float wake)> routines = new List<(MonoBehaviour, IEnumerator, float)>();
 
@@ -47,7 +47,7 @@ namespace UnityEngine
 		// Calls the method of that name (of any access, on this class or a base) that takes these arguments.
 		internal bool Call(string method, params object[] args)
 		{
-			string key = GetType().FullName + "." + method + "/" + args.Length;
+			var key = (GetType(), method, args.Length);
 			MethodInfo found;
 			if (!s_methods.TryGetValue(key, out found))
 			{
