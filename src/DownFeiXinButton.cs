@@ -6,6 +6,6 @@ public class Downfeixinbutton : GUIButton
 	{
 		base.Click(position);
 		Debug.Log("-----Downfeixinbutton");
-		Application.OpenURL("http://downloadM.fetion-portal.com/Fetion_Android_V5.4.3_yxjnh01.apk");
+		Application.OpenURL("https://downloadM.fetion-portal.com/Fetion_Android_V5.4.3_yxjnh01.apk");
 	}
 }

@@ -65,7 +65,7 @@ public class GuiTests
 	{
 		Play.Start();
 		Play.Click("Downfeixinbutton");
-		Assert.Contains("[application] open http://downloadM.fetion-portal.com/Fetion_Android_V5.4.3_yxjnh01.apk", Play.Text);
+		Assert.Contains("[application] open https://downloadM.fetion-portal.com/Fetion_Android_V5.4.3_yxjnh01.apk", Play.Text);
 		Play.Click("GUIActivateOK");
 		Assert.False(Play.Game.ShowActivate);
 		Play.Click("DebugTipsOkButton");
