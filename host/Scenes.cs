@@ -196,6 +196,7 @@ public static class Scenes
 		Add<Achievement_HardLanding>("Achievement_HardLanding", root).requiredCount = 3;
 		GUIStartingSkierList list = Add<GUIStartingSkierList>("GUIStartingSkierList", root);
 		list.selectionPrefab = Obj("Selection", prefabs);
+		list.transform.localPosition = new Vector3(2, -3, 0);
 		GUIToggleButton toggle = Add<GUIToggleButton>("GamestickToggle", root);
 		toggle.activeSprite = Obj("On", toggle.gameObject);
 		toggle.inactiveSprite = Obj("Off", toggle.gameObject);

@@ -53,7 +53,7 @@ public class GUIStartingSkierList : MonoBehaviour {
 	}
 
 	void Start() {
-		Vector3 runningPosition = transform.position + startingSkierOffset;
+		Vector3 runningPosition = startingSkierOffset;
 		// Shifts the row left by half its span, e.g. 4 skiers at 1.5 spacing start 3 units left,
 		// giving offsets -3, -1.5, 0 and 1.5.
 		runningPosition.x -= startingSkierSeparation * LevelManager.Instance.startingSkiers.Length / 2;

@@ -106,6 +106,7 @@ public class RunTests
 		Play.Start(() => PlayerPrefs.SetInt("level", 2));
 		GUIStartingSkier[] skiers = GUIStartingSkierList.Instance.GetComponentsInChildren<GUIStartingSkier>();
 		Assert.Equal(new float[] { -2.25f, -0.75f, 0.75f }, skiers.Select(s => s.transform.localPosition.x));
+		Assert.Equal(new float[] { -0.25f, 1.25f, 2.75f }, skiers.Select(s => s.transform.position.x));
 		Assert.Equal(new bool[] { false, false, true }, skiers.Select(s => s.lockedSprite.activeSelf));
 		Assert.Equal(new bool[] { false, true, false }, skiers.Select(s => s.newSprite.activeSelf));
 		Play.Click("Skier2(Clone)");
