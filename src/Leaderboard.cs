@@ -107,6 +107,9 @@ public class Leaderboard  {
             Entry e = new Entry { name = name, score = score, rank = rank, isRecent = true };
             m_entries.Add(e);
             Sort();
+            if (m_entries.Count > maxEntries) {
+                m_entries.RemoveRange(maxEntries, m_entries.Count - maxEntries);
+            }
             // Saved before submitting, so the new entry is kept on disk whatever the network does.
             Save();
 
@@ -131,9 +134,10 @@ public class Leaderboard  {
 
                 if (!e.isSubmitted) {
                     // Only the top entry is sent, floored to whole points: 1234.9 goes as 1234.
-                    // The callback holds e itself, so it flags that entry even after a re-sort.
+                    // The callback holds e itself, so it flags that entry even after a re-sort, and
+                    // only when it was sent, so a failed submission is sent again later.
                     SocialManager.Instance.SubmitScore(m_id, Mathf.FloorToInt(e.score), delegate(bool success) {
-                        e.isSubmitted = true;
+                        e.isSubmitted = success;
                         Save();
                     });
                 }

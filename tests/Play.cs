@@ -43,7 +43,7 @@ public static class Play
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "ski-tests", Guid.NewGuid().ToString("N"));
 		Gift_Button.isshowing = day7button.day7IsShow = zaixianjlbutton.zaixianIsShow = duihuanma.m_isShowing = false;
 		Array.Clear(SkiGameManager.ski2pushbool);
-		Yodo1U3dPayment.paidForTest = Social.localUser.authenticated = false;
+		Yodo1U3dPayment.paidForTest = Social.localUser.authenticated = Social.reportFailsForTest = false;
 		Yodo1U3dUtils.publishChannelCode = string.Empty;
 		Yodo1U3dUtils.onlineParams.Clear();
 		if (before != null)

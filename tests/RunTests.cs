@@ -73,7 +73,7 @@ public class RunTests
 		Assert.NotNull(board.AddScore("a,\"b\"", 150.5f, 2));
 		Leaderboard loaded = new Leaderboard();
 		loaded.Load("board");
-		Assert.Equal(new float[] { 300, 200, 150.5f, 100 }, loaded.Entries.Select(e => e.score));
+		Assert.Equal(new float[] { 300, 200, 150.5f }, loaded.Entries.Select(e => e.score));
 		Assert.Equal("a,\"b\"", loaded.Entries[2].name);
 		Assert.Equal(300, loaded.BestScore);
 		board.Reset();
@@ -94,6 +94,11 @@ public class RunTests
 		board.AddScore("p", 1234.9f, 0);
 		Assert.Empty(Social.reportedScores);
 		Social.localUser.authenticated = true;
+		Social.reportFailsForTest = true;
+		board.UpdateNetworkScore();
+		Assert.False(board.Entries[0].isSubmitted);
+		Social.reportFailsForTest = false;
+		Social.reportedScores.Clear();
 		board.UpdateNetworkScore();
 		board.UpdateNetworkScore();
 		Assert.Equal(new KeyValuePair<string, long>("net", 1234), Assert.Single(Social.reportedScores));
