@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class AdWallManager : MonoBehaviour
 {
-	private static int VALDEDOR_ADWALL_IMMOB = 0;
+	private static int ADWALL_IMMOB = 0;
 
-	private static int VALDEDOR_ADWALL_DIANRU = 1;
+	private static int ADWALL_DIANRU = 1;
 	
-	private static int VALDEDOR_ADWALL_ADER = 2;
+	private static int ADWALL_ADER = 2;
 
-	private static int VALDEDOR_ADWALL_YOUMI = 3;
+	private static int ADWALL_YOUMI = 3;
 
-	private static int VALDEDOR_ADWALL_DM = 4;
+	private static int ADWALL_DM = 4;
 
 	public void Start()
 	{
@@ -20,31 +20,31 @@ public class AdWallManager : MonoBehaviour
 	public static void showImmob()
 	{
 		Debug.Log("show immob");
-		showAdWall(AdWallManager.VALDEDOR_ADWALL_IMMOB);
+		showAdWall(AdWallManager.ADWALL_IMMOB);
 	}
 
 	public static void showDianRu()
 	{
 		Debug.Log("show dianru");
-		showAdWall(VALDEDOR_ADWALL_DIANRU);
+		showAdWall(ADWALL_DIANRU);
 	}
 	
 	public static void showAder()
 	{
 		Debug.Log("show ader");
-		showAdWall(AdWallManager.VALDEDOR_ADWALL_ADER);
+		showAdWall(AdWallManager.ADWALL_ADER);
 	}
 
 	public static void showYoumi()
 	{
 		Debug.Log("show youmi");
-		showAdWall(AdWallManager.VALDEDOR_ADWALL_YOUMI);
+		showAdWall(AdWallManager.ADWALL_YOUMI);
 	}
 
 	public static void showDM()
 	{
 		Debug.Log("show DM");
-		showAdWall(AdWallManager.VALDEDOR_ADWALL_DM);
+		showAdWall(AdWallManager.ADWALL_DM);
 	}
 
 	public static void costGold()
