@@ -38,6 +38,6 @@ public class GUIExitGamePopup : MonoBehaviour
 
 	public static void Show(GUIExitGamePopup popupPrefab)
 	{
-		object obj = UnityEngine.Object.Instantiate(popupPrefab);
+		UnityEngine.Object.Instantiate(popupPrefab);
 	}
 }

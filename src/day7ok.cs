@@ -15,7 +15,7 @@ public class day7ok : GUIButton
 		day7button.day7IsShow = false;
 		day7ok.m_isLingqu = false;
 		SkiGameManager.Instance.m_day7reward.clicklingqu();
-		day7ok.m_kuangGUITrans = TransformUtils.Instantiate<GUITransitionAnimator>(this.m_quedingkuangPrefab, SkiGameManager.Instance.guiCamera.transform);
+		day7ok.m_kuangGUITrans = TransformUtils.Instantiate(this.m_quedingkuangPrefab, SkiGameManager.Instance.guiCamera.transform);
 		day7ok.m_kuangGUITrans.Show();
 		day7reward.m_showState = 1;
 		SkiGameManager.Instance.SendUmengEventGem("GAME_DAY", 1);

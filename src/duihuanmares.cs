@@ -59,13 +59,9 @@ public class duihuanmares : MonoBehaviour
 
 	private void KtRewardCoin(string arg0)
 	{
-		int num = int.Parse(arg0);
-		Debug.Log(string.Concat(new object[]
-		{
-			"------KtRewardCoin number = ",
-			num
-		}));
-		GameState.IncrementCoinCount(num);
+		int coins = int.Parse(arg0);
+		Debug.Log("------KtRewardCoin number = " + coins);
+		GameState.IncrementCoinCount(coins);
 		GameState.Save();
 	}
 

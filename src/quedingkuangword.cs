@@ -57,7 +57,6 @@ public class quedingkuangword : MonoBehaviour
 	private day7string getday7Str(string name)
 	{
 		Transform transform = base.transform.Find("word0").Find(name);
-		TextMesh component = transform.GetComponent<TextMesh>();
 		return transform.GetComponent<day7string>();
 	}
 
