@@ -35,27 +35,17 @@ public class Gift_Button : GUIButton
 		{
 			if (this.m_productid == string.Empty)
 			{
-				string name;
-				if ((name = base.transform.parent.name) != null)
+				switch (base.transform.parent.name)
 				{
-					if (!(name == "Gift_A_button"))
-					{
-						if (!(name == "Gift_B_button"))
-						{
-							if (name == "Gift_C_button")
-							{
-								this.m_productid = "Product_Gift_C";
-							}
-						}
-						else
-						{
-							this.m_productid = "Product_Gift_B";
-						}
-					}
-					else
-					{
-						this.m_productid = "Product_Gift_A";
-					}
+				case "Gift_A_button":
+					this.m_productid = "Product_Gift_A";
+					break;
+				case "Gift_B_button":
+					this.m_productid = "Product_Gift_B";
+					break;
+				case "Gift_C_button":
+					this.m_productid = "Product_Gift_C";
+					break;
 				}
 			}
 			return this.m_productid;
