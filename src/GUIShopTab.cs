@@ -7,7 +7,7 @@ public class GUIShopTab : MonoBehaviour
 	/// <summary>
 	/// The item at index, or null when the tab has none there.
 	/// </summary>
-	public Item SelectedItem_(int index)
+	public Item ItemAt(int index)
 	{
 		return index < items.Length ? items[index] : null;
 	}

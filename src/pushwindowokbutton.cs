@@ -109,7 +109,7 @@ public class pushwindowokbutton : GUIButton
 
 	private void buypushproduct(int tabindex, int index)
 	{
-		Item_Product item_Product = GUIShop.Instance.m_tabs[tabindex].SelectedItem_(index) as Item_Product;
+		Item_Product item_Product = GUIShop.Instance.m_tabs[tabindex].ItemAt(index) as Item_Product;
 		if (!item_Product)
 		{
 			Debug.LogError("No product selected to buy");
