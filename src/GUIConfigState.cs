@@ -28,7 +28,7 @@ public class GUIConfigState : MonoBehaviour
 
 	private GUIToggleButton toggleButton;
 
-	private Vector3 initalPosition = Vector3.zero;
+	private Vector3 initialPosition = Vector3.zero;
 
 	public bool IsVisible
 	{
@@ -48,7 +48,7 @@ public class GUIConfigState : MonoBehaviour
 
 	private void Awake()
 	{
-		initalPosition = base.transform.localPosition;
+		initialPosition = base.transform.localPosition;
 		toggleButton = GetComponent<GUIToggleButton>();
 	}
 
@@ -72,7 +72,7 @@ public class GUIConfigState : MonoBehaviour
 		GUIState state = GetState();
 		// Offset is added to the position captured in Awake, so repeated calls from Start and
 		// OnEnable never accumulate.
-		base.transform.localPosition = initalPosition + state.localOffset;
+		base.transform.localPosition = initialPosition + state.localOffset;
 		// A toggle button is always disabled with both sprites hidden, and its visibility setting
 		// is not applied.
 		if (toggleButton != null)

@@ -64,7 +64,7 @@ public class ItemManager : MonoBehaviour
 	{
 		if (m_isWxBuyOn && SkiGameManager.Instance.Wx1Sms2 == 0)
 		{
-			SkiGameManager.ProuductIdStr = productId;
+			SkiGameManager.ProductIdStr = productId;
 			SkiGameManager.Instance.Showbuyok2 = true;
 			SkiGameManager.Instance.PopupOnlyEnabled = true;
 			GUIShop.Instance.Lockshop();

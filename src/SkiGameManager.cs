@@ -4,7 +4,7 @@ public class SkiGameManager : MonoBehaviour
 {
 	public static SkiGameManager Instance;
 
-	public static string ProuductIdStr = string.Empty;
+	public static string ProductIdStr = string.Empty;
 
 	/// <summary>
 	/// Seconds of play after which each online reward stage may be claimed; the native side sends them.

@@ -2,10 +2,10 @@ public class WdjAdManager
 {
 	public bool m_isOpen;
 
-	public int m_interver;
+	public int m_interval;
 
-	public void setInterver(int interver)
+	public void setInterval(int interval)
 	{
-		m_interver = interver;
+		m_interval = interval;
 	}
 }

@@ -96,7 +96,7 @@ public class Yodo1AndroidNewSDK : MonoBehaviour {
 		
 		InitSDK();
 		
-		InitGameDate();
+		InitGameData();
 	}
 	
 	private void InitSDK(){
@@ -127,7 +127,7 @@ public class Yodo1AndroidNewSDK : MonoBehaviour {
 		Yodo1U3dSDK.setActivityVerifyDelegate(ActivityVerifyDelegate);
 	}
 
-	private void InitGameDate(){
+	private void InitGameData(){
 		
 		//init data
 		isUseChannelPay = false;

@@ -82,11 +82,11 @@ public class duihuanmares : MonoBehaviour
 		if (arg0 == null)
 		{
 			Debug.Log("-------wdj TimeInterver meiyoushezhi");
-			Launcher.m_wdjAdManager.setInterver(10);
+			Launcher.m_wdjAdManager.setInterval(10);
 		}
 		else
 		{
-			Launcher.m_wdjAdManager.setInterver(int.Parse(arg0));
+			Launcher.m_wdjAdManager.setInterval(int.Parse(arg0));
 		}
 	}
 

@@ -115,7 +115,7 @@ public class RewardTests
 		Play.Send("KtRewardCoin", "50");
 		Assert.Equal(50, GameState.GetInt("coins"));
 		Play.Send("setWdjTimeInterver", null);
-		Assert.Equal(10, Launcher.m_wdjAdManager.m_interver);
+		Assert.Equal(10, Launcher.m_wdjAdManager.m_interval);
 		Play.Send("getTime2", "90");
 		Assert.Equal(90, SkiGameManager.andtime[2]);
 		Play.Send("getSki2Push", "1");
